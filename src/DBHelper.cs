@@ -292,9 +292,8 @@ VACUUM;";
 
             bool decimalSeparatorIsCommna = decimalSeparator == ",";
             var items = new List<PositionData>();
-            // The file name is appended to the startup path as is, so it must carry its own
-            // leading separator.
-            var lines = File.ReadLines(Application.StartupPath + sourceFileName);
+            // The file name is taken relative to the startup path.
+            var lines = File.ReadLines(Path.Combine(Application.StartupPath, sourceFileName));
             foreach (string line in lines)
             {
                 string[] res = line.Split('\t');

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 
 namespace SGP4Tester
@@ -8,11 +9,11 @@ namespace SGP4Tester
     {
 
         /// <summary>
-        /// The database file sits beside the executable, in the form "{StartupPath}LookAngles.db".
+        /// The database file sits beside the executable, as LookAngles.db in StartupPath.
         /// </summary>
         public static string GetConnectionString()
         {
-            string conn = string.Format(@"Data Source={0}LookAngles.db;" , Application.StartupPath);
+            string conn = string.Format(@"Data Source={0};" , Path.Combine(Application.StartupPath, "LookAngles.db"));
             return conn;
 
         }
@@ -29,7 +30,7 @@ namespace SGP4Tester
             {
                 Process p = new Process();
                 p.Exited += new EventHandler(handler);
-                p.StartInfo.FileName = Application.StartupPath + exeFilename; 
+                p.StartInfo.FileName = Path.Combine(Application.StartupPath, exeFilename); 
               
                 p.EnableRaisingEvents = true;
                 

@@ -29,7 +29,11 @@ namespace SGP4Tester
             get; set;
         }
     }
+}
 
+namespace Core
+{
+    using SGP4Tester;
 
     public class SGP4Helper
     {
@@ -61,7 +65,7 @@ namespace SGP4Tester
                     // result to stay aligned with each sample.
                     Point3d relativeECIposition = SatFunctions.calcSphericalCoordinate(c, startTime, temp);
                     var dateAsString = String.Format("{0:yyyy-MM-dd hh:mm:ss.fffffff}", startTime);
-                    var date_StartTime = String.Format("{0:yyyy-MM-dd hh:mm:ss.fffffff}", start);
+                    var date_StartTime = String.Format("{0:yyyy-MM-dd HH:mm:ss.fffffff}", start);
 
 
                     // Dashes are turned into spaces so DateTime.Parse can read the EpochTime text.
@@ -106,7 +110,7 @@ namespace SGP4Tester
                 Topo eciPos;
                 eciPos = site.GetLookAngle(eciTime);
 
-                var dateAsString = String.Format("{0:yyyy-MM-dd hh:mm:ss.fffffff}", eciTime.Date.ToTime() );
+                var dateAsString = String.Format("{0:yyyy-MM-dd HH:mm:ss.fffffff}", eciTime.Date.ToTime() );
                 var item = new PositionData() { Type = "cs2", Time = dateAsString, Az = Math.Round(eciPos.AzimuthDeg, 3), El = Math.Round(eciPos.ElevationDeg, 3) };
                 dbItems.Add(item);
             }

@@ -29,7 +29,7 @@ namespace SGP4Tester
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            txtTLE.Text = File.ReadAllText(Application.StartupPath + "tle.txt");
+            txtTLE.Text = File.ReadAllText(Path.Combine(Application.StartupPath, "tle.txt"));
             // This is for display only, formatted with the current culture.
             txtStartTime.Text = DateTime.UtcNow.ToString();
         }
@@ -521,7 +521,7 @@ namespace SGP4Tester
                     MessageBox.Show("OK");
                     // MessageBox.Show blocks, so tle.txt is written only after OK is dismissed.
                     // Until then, frmMain_Load and the generators still see the old file.
-                    File.WriteAllText(Application.StartupPath + "tle.txt", content);
+                    File.WriteAllText(Path.Combine(Application.StartupPath, "tle.txt"), content);
 
                 }
                 catch (Exception ex)
@@ -653,13 +653,13 @@ namespace SGP4Tester
         {
             
             // ReadAllText throws here if the file hasn't been produced yet.
-            string filePath = Application.StartupPath + "look_angles_py.txt";
+            string filePath = Path.Combine(Application.StartupPath, "look_angles_py.txt");
             txtPyLookAngles.Text = File.ReadAllText(filePath);
         }
 
         private void lblGoLookAnglesTitle_Click(object sender, EventArgs e)
         {
-            string filePath = Application.StartupPath + "look_angles_go.txt";
+            string filePath = Path.Combine(Application.StartupPath, "look_angles_go.txt");
             txtGoLookAngles.Text = File.ReadAllText(filePath);
         }
     }

@@ -1,0 +1,64 @@
+using System.Data;
+using System.Data.SQLite;
+using System.Reflection;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SGP4Tester.Tests;
+
+/// <summary>
+/// frmMain opened as the program opens it, its controls reached by their Designer names, and the
+/// LookAngles.db beside the app read and written directly.
+/// </summary>
+sealed class App : IDisposable
+{
+    public readonly frmMain Form = new frmMain();
+
+    public App()
+    {
+        Form.Show();
+        Application.DoEvents();
+    }
+
+    public T Get<T>(string name)
+    {
+        return (T)typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+    }
+
+    public void Click(string name)
+    {
+        object control = Get<object>(name);
+        if (control is ToolStripItem item)
+            item.PerformClick();
+        else
+            ((Button)control).PerformClick();
+        Application.DoEvents();
+    }
+
+    public string RowCount => Get<ToolStripStatusLabel>("lblRowCount").Text;
+
+    public void Dispose()
+    {
+        Form.Dispose();
+    }
+
+    public static DataTable Query(string sql)
+    {
+        using var connection = new SQLiteConnection("Data Source=" + Path.Combine(Application.StartupPath, "LookAngles.db"));
+        var table = new DataTable();
+        new SQLiteDataAdapter(sql, connection).Fill(table);
+        return table;
+    }
+
+    public static List<string> Column(string sql)
+    {
+        return Query(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
+    }
+
+    public static void Execute(string sql)
+    {
+        using var connection = new SQLiteConnection("Data Source=" + Path.Combine(Application.StartupPath, "LookAngles.db"));
+        connection.Open();
+        new SQLiteCommand(sql, connection).ExecuteNonQuery();
+    }
+}
