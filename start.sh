@@ -4,5 +4,6 @@ set -e
 root=$(cd "$(dirname "$0")" && pwd)
 dotnet build "$root/src/SGP4Tester.csproj" -c Release
 cd "$root/src/bin/Release/net48"
-export FONTCONFIG_FILE="$root/stubs/fonts.conf"
+cp "$root"/stubs/get_lookangles_sec*.exe .
+export FONTCONFIG_FILE="$root/stubs/fonts.conf" PATH="$root/stubs:$PATH"
 exec mono SGP4Tester.exe

@@ -4,5 +4,5 @@ set -e
 root=$(cd "$(dirname "$0")" && pwd)
 dotnet build "$root/tests/SGP4Tester.Tests/SGP4Tester.Tests.csproj" -c Release
 cd "$root/tests/SGP4Tester.Tests/bin/Release/net48"
-export FONTCONFIG_FILE="$root/stubs/fonts.conf"
+export FONTCONFIG_FILE="$root/stubs/fonts.conf" PATH="$root/stubs:$PATH"
 mono SGP4Tester.Tests.exe

@@ -138,6 +138,7 @@ partial class frmMain
             btnSavePyLookAngles.TabIndex = 3;
             btnSavePyLookAngles.Text = "Load Py";
             btnSavePyLookAngles.UseVisualStyleBackColor = true;
+            btnSavePyLookAngles.Click += btnSavePyLookAngles_Click;
             // 
             // btnTest
             // 

@@ -1,6 +1,7 @@
 using System.Data;
 using System.Data.SQLite;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -31,8 +32,23 @@ sealed class App : IDisposable
         if (control is ToolStripItem item)
             item.PerformClick();
         else
-            ((Button)control).PerformClick();
+            try
+            {
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
         Application.DoEvents();
+    }
+
+    /// <summary>Waits for what a started program hands back, on another thread.</summary>
+    public static void WaitFor(Func<bool> done)
+    {
+        var deadline = DateTime.UtcNow.AddMinutes(2);
+        while (!done() && DateTime.UtcNow < deadline)
+            Thread.Sleep(500);
     }
 
     public string RowCount => Get<ToolStripStatusLabel>("lblRowCount").Text;
@@ -42,9 +58,12 @@ sealed class App : IDisposable
         Form.Dispose();
     }
 
+    // A read waits while the app's import holds the database.
+    static readonly string ConnectionString = "Data Source=" + Path.Combine(Application.StartupPath, "LookAngles.db") + ";BusyTimeout=60000";
+
     public static DataTable Query(string sql)
     {
-        using var connection = new SQLiteConnection("Data Source=" + Path.Combine(Application.StartupPath, "LookAngles.db"));
+        using var connection = new SQLiteConnection(ConnectionString);
         var table = new DataTable();
         new SQLiteDataAdapter(sql, connection).Fill(table);
         return table;
@@ -57,7 +76,7 @@ sealed class App : IDisposable
 
     public static void Execute(string sql)
     {
-        using var connection = new SQLiteConnection("Data Source=" + Path.Combine(Application.StartupPath, "LookAngles.db"));
+        using var connection = new SQLiteConnection(ConnectionString);
         connection.Open();
         new SQLiteCommand(sql, connection).ExecuteNonQuery();
     }
