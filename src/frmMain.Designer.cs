@@ -260,6 +260,8 @@ partial class frmMain
             dgvLookAngles.RowTemplate.Height = 29;
             dgvLookAngles.Size = new Size(714, 670);
             dgvLookAngles.TabIndex = 6;
+            dgvLookAngles.Tag = "LOOK_ANGLES";
+            dgvLookAngles.CellEndEdit += DBHelper.UpdateDataGridCell;
             // 
             // txtTLE
             // 
@@ -478,6 +480,7 @@ partial class frmMain
             // 
             txtELFilter.Name = "txtELFilter";
             txtELFilter.Size = new Size(35, 34);
+            txtELFilter.KeyDown += txtELFilter_KeyDown;
             // 
             // toolStripSeparator1
             // 

@@ -43,6 +43,28 @@ sealed class App : IDisposable
         Application.DoEvents();
     }
 
+    public void Press(string name, Keys key)
+    {
+        var box = Get<ToolStripTextBox>(name).TextBox;
+        typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(key) });
+        Application.DoEvents();
+    }
+
+    /// <summary>Moves in the grid with a key, as a person does.</summary>
+    public void Key(DataGridView grid, Keys key)
+    {
+        typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
+    }
+
+    /// <summary>Types a value into the current grid cell and leaves it.</summary>
+    public void Type(DataGridView grid, string value)
+    {
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = value;
+        grid.EndEdit();
+        Application.DoEvents();
+    }
+
     /// <summary>Waits for what a started program hands back, on another thread.</summary>
     public static void WaitFor(Func<bool> done)
     {
