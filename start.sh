@@ -5,5 +5,6 @@ root=$(cd "$(dirname "$0")" && pwd)
 dotnet build "$root/src/SGP4Tester.csproj" -c Release
 cd "$root/src/bin/Release/net48"
 cp "$root"/stubs/get_lookangles_sec*.exe .
-export FONTCONFIG_FILE="$root/stubs/fonts.conf" PATH="$root/stubs:$PATH"
-exec mono SGP4Tester.exe
+port=${STUBS_PORT:-8642}
+. "$root/stubs/env.sh"
+mono SGP4Tester.exe

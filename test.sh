@@ -4,5 +4,6 @@ set -e
 root=$(cd "$(dirname "$0")" && pwd)
 dotnet build "$root/tests/SGP4Tester.Tests/SGP4Tester.Tests.csproj" -c Release
 cd "$root/tests/SGP4Tester.Tests/bin/Release/net48"
-export FONTCONFIG_FILE="$root/stubs/fonts.conf" PATH="$root/stubs:$PATH"
+port=${STUBS_PORT:-8643}
+. "$root/stubs/env.sh"
 mono SGP4Tester.Tests.exe

@@ -511,7 +511,7 @@ namespace SGP4Tester
         /// <param name="noradid"></param>
         private async void GetTLE(string noradid)
         {
-            string url = string.Format("https://celestrak.org/NORAD/elements/gp.php?CATNR={0}&FORMAT=TLE", noradid);
+            string url = string.Format("{1}/NORAD/elements/gp.php?CATNR={0}&FORMAT=TLE", noradid, Environment.GetEnvironmentVariable("CELESTRAK_URL") ?? "https://celestrak.org");
             using (HttpClient client = new HttpClient())
             {
                 try
@@ -541,7 +541,7 @@ namespace SGP4Tester
             string lat = "41.0212";
             string lng = "39.57146";
 
-            string url = string.Format("https://www.n2yo.com/sat/instant-tracking.php?s={0}&hlat={1}&hlng={2}&d=1&r=0&tz=GMT+3&O=n2yocom&rnd_str=YOUR_RND_STR&callback=",noradid,lat,lng);
+            string url = string.Format("{3}/sat/instant-tracking.php?s={0}&hlat={1}&hlng={2}&d=1&r=0&tz=GMT+3&O=n2yocom&rnd_str=YOUR_RND_STR&callback=",noradid,lat,lng, Environment.GetEnvironmentVariable("N2YO_URL") ?? "https://www.n2yo.com");
             using (HttpClient client = new HttpClient())
             {
                 try
