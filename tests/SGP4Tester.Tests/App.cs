@@ -83,23 +83,32 @@ sealed class App : IDisposable
     // A read waits while the app's import holds the database.
     static readonly string ConnectionString = "Data Source=" + Path.Combine(Application.StartupPath, "LookAngles.db") + ";BusyTimeout=60000";
 
-    public static DataTable Query(string sql)
+    /// <summary>Runs sql with the values bound to @p0, @p1 and so on.</summary>
+    static SQLiteCommand Command(SQLiteConnection connection, string sql, object[] values)
+    {
+        var command = new SQLiteCommand(sql, connection);
+        for (int i = 0; i < values.Length; i++)
+            command.Parameters.AddWithValue("@p" + i, values[i]);
+        return command;
+    }
+
+    public static DataTable Query(string sql, params object[] values)
     {
         using var connection = new SQLiteConnection(ConnectionString);
         var table = new DataTable();
-        new SQLiteDataAdapter(sql, connection).Fill(table);
+        new SQLiteDataAdapter(Command(connection, sql, values)).Fill(table);
         return table;
     }
 
-    public static List<string> Column(string sql)
+    public static List<string> Column(string sql, params object[] values)
     {
-        return Query(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
+        return Query(sql, values).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
     }
 
-    public static void Execute(string sql)
+    public static void Execute(string sql, params object[] values)
     {
         using var connection = new SQLiteConnection(ConnectionString);
         connection.Open();
-        new SQLiteCommand(sql, connection).ExecuteNonQuery();
+        Command(connection, sql, values).ExecuteNonQuery();
     }
 }

@@ -18,7 +18,8 @@ public class GridAndPlotTests
         App.Execute("DELETE FROM LOOK_ANGLES");
         for (int i = 0; i < Types.Length; i++)
             for (int k = 0; k < 3; k++)
-                App.Execute($"INSERT INTO LOOK_ANGLES (Type, Time, Azimuth, Elevation) VALUES ('{Types[i]}', '2026-12-13 13:00:0{k}', {100 * i + k}, {10 * i + k - 12})");
+                App.Execute("INSERT INTO LOOK_ANGLES (Type, Time, Azimuth, Elevation) VALUES (@p0, @p1, @p2, @p3)",
+                            Types[i], $"2026-12-13 13:00:0{k}", 100 * i + k, 10 * i + k - 12);
     }
 
     static List<object> GridColumn(App app, string column)
@@ -89,12 +90,12 @@ public class GridAndPlotTests
 
         grid.CurrentCell = grid[grid.Columns["Azimuth"].Index, 1];
         app.Type(grid, "123.25");
-        Assert.Equal("123.25", App.Column("SELECT Azimuth FROM LOOK_ANGLES WHERE ID=" + grid[0, 1].Value)[0]);
+        Assert.Equal("123.25", App.Column("SELECT Azimuth FROM LOOK_ANGLES WHERE ID=@p0", grid[0, 1].Value)[0]);
 
         grid.CurrentCell = grid[grid.Columns["Type"].Index, 14];
         app.Key(grid, Keys.Down);
         app.Type(grid, "new");
-        var inserted = App.Column("SELECT ID FROM LOOK_ANGLES WHERE Type='new'");
+        var inserted = App.Column("SELECT ID FROM LOOK_ANGLES WHERE Type=@p0", "new");
         Assert.Single(inserted);
         Assert.Equal(inserted[0], grid.CurrentRow.Cells["ID"].Value.ToString());
     }

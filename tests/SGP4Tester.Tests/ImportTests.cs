@@ -49,7 +49,7 @@ public class ImportTests
     public void ImportOfALineWithFewerThanThreeFieldsThrowsAndStoresNothing()
     {
         App.Execute("DELETE FROM LOOK_ANGLES");
-        App.Execute("INSERT INTO LOOK_ANGLES (Type, Time, Azimuth, Elevation) VALUES ('cs', '2026-12-13 13:00:00', 1, 2)");
+        App.Execute("INSERT INTO LOOK_ANGLES (Type, Time, Azimuth, Elevation) VALUES (@p0, @p1, @p2, @p3)", "cs", "2026-12-13 13:00:00", 1, 2);
         File.WriteAllText("look_angles_py.txt", "2026-12-13 13:00:00\t10.5\t-3.25\n2026-12-13 13:00:01\t10.75\n");
         using var app = new App();
 
