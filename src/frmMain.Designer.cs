@@ -481,6 +481,8 @@ partial class frmMain
             txtELFilter.Name = "txtELFilter";
             txtELFilter.Size = new Size(35, 34);
             txtELFilter.KeyDown += txtELFilter_KeyDown;
+            // Mono sizes a ToolStripTextBox to its text, so without a minimum the empty box has no width.
+            txtELFilter.TextBox.MinimumSize = new Size(35, 0);
             // 
             // toolStripSeparator1
             // 

@@ -54,6 +54,7 @@ public class GridAndPlotTests
         Seed();
         using var app = new App();
         var filter = app.Get<ToolStripTextBox>("txtELFilter");
+        Assert.True(filter.Width > 0, "the empty box has no width to click into");
 
         filter.Text = "10.5";
         app.Press("txtELFilter", Keys.Enter);
