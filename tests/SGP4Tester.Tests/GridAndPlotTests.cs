@@ -1,6 +1,4 @@
 using System.Data;
-using System.Globalization;
-using System.Reflection;
 using OxyPlot;
 using OxyPlot.Annotations;
 using OxyPlot.Series;
