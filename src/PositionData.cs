@@ -64,7 +64,7 @@ namespace Core
                     // Results come back in time order, so startTime is advanced one step per
                     // result to stay aligned with each sample.
                     Point3d relativeECIposition = SatFunctions.calcSphericalCoordinate(c, startTime, temp);
-                    var dateAsString = String.Format("{0:yyyy-MM-dd hh:mm:ss.fffffff}", startTime);
+                    var dateAsString = String.Format("{0:yyyy-MM-dd HH:mm:ss.fffffff}", startTime);
                     var date_StartTime = String.Format("{0:yyyy-MM-dd HH:mm:ss.fffffff}", start);
 
 
@@ -75,8 +75,8 @@ namespace Core
                     sr.WriteLine(s);
                     var item = new PositionData() { Type = "cs", Time = hour.ToString("yyyy-MM-dd HH:mm:ss"), Az = Math.Round(relativeECIposition.y, 3), El = Math.Round(relativeECIposition.z, 3) };
                     dbItems.Add(item);
-                    // start moves forward by 1/secondDivision seconds; at 2 that is 500 ms.
-                    startTime.addTick(1.0);
+                    // startTime and start move forward by 1/secondDivision seconds; at 2 that is 500 ms.
+                    startTime.addTick(nextStepInSeconds);
                     start = start.AddMilliseconds(nextStepInSeconds * 1000);
 
                 }

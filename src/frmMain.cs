@@ -249,7 +249,7 @@ namespace SGP4Tester
             FunctionSeries fncElevation = new FunctionSeries();
             fncElevation.Color = GetLineColor("el");
 
-            for (int i = 0; i < rowCount - 1; i++)
+            for (int i = 0; i < rowCount; i++)
             {
                 fncAzimuth.Points.Add(new DataPoint(i, azimuthArray[i]));
                 fncElevation.Points.Add(new DataPoint(i, elevationArray[i]));
@@ -588,7 +588,7 @@ namespace SGP4Tester
                                 var values = dValue.Split('|');
                                 foreach (var value in values)
                                 {
-                                    if (double.TryParse(value, out double result))
+                                    if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out double result))
                                     {
                                         allDValues.Add(result);
                                     }

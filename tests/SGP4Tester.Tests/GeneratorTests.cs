@@ -1,4 +1,5 @@
 using System.Drawing;
+using One_Sgp4;
 
 namespace SGP4Tester.Tests;
 
@@ -43,6 +44,20 @@ public class GeneratorTests
         Assert.Equal(times.Count, app.Get<DataGridView>("dgvLookAngles").RowCount - 1);
         Assert.InRange(DateTime.Parse(times[0]), clicked.AddSeconds(-1), clicked.AddSeconds(1));
         Assert.Equal(DateTime.Parse(times[0]).AddDays(2), DateTime.Parse(times[times.Count - 1]));
+    }
+
+    [Fact]
+    public void LookAnglesAtTwoSamplesASecondStepTheTimeHalfASecond()
+    {
+        App.Execute("DELETE FROM LOOK_ANGLES");
+        string[] tle = File.ReadAllLines("tle.txt");
+        var start = new DateTime(2026, 12, 11, 13, 0, 0);
+
+        Core.SGP4Helper.GetLookAngles(ParserTLE.parseTle(tle[1], tle[2], tle[0]), start, start.AddMinutes(1), new Coordinate(41.0212, 39.57146, 0.0), 2, "look_angles_half_seconds.txt");
+
+        var times = App.Column("SELECT Time FROM LOOK_ANGLES ORDER BY ID");
+        Assert.Equal(121, times.Count);
+        Assert.Equal("2026-12-11 13:01:00", times[times.Count - 1]);
     }
 
     [Fact]

@@ -69,16 +69,19 @@ public class WebApiTests
     }
 
     [Fact]
-    public void N2yoRefreshListsTheNumbersOfEachPosition()
+    public void N2yoRefreshListsTheNumbersOfEachPositionUnderADecimalComma()
     {
+        var shown = CultureInfo.CurrentCulture;
+        var culture = CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         using var app = new App();
         var box = app.Get<TextBox>("txtn2yoData");
         long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
         ClickAndAnswer(app, "btnGetN2YoData", m => box.Text != "");
+        CultureInfo.CurrentCulture = shown;
 
-        // Each position is latitude, longitude, altitude, azimuth, elevation and time.
-        var positions = box.Lines.Where(l => l != "").Select(l => double.Parse(l, CultureInfo.InvariantCulture))
+        // Each position is latitude, longitude, altitude, azimuth, elevation and time, shown in the culture.
+        var positions = box.Lines.Where(l => l != "").Select(l => double.Parse(l, culture))
                                  .Select((v, i) => (v, i)).GroupBy(p => p.i / 6, p => p.v).Select(g => g.ToArray()).ToList();
         Assert.Equal(10, positions.Count);
         Assert.All(positions, p => Assert.InRange(p[2], 300, 500));
