@@ -29,12 +29,11 @@ namespace SGP4Tester
             try
             {
                 Process p = new Process();
-                p.Exited += new EventHandler(handler);
+                p.Exited += handler;
                 p.StartInfo.FileName = Path.Combine(Application.StartupPath, exeFilename); 
               
                 p.EnableRaisingEvents = true;
-                
-                Stopwatch sw = new Stopwatch();
+
                 p.Start();
               
             }

@@ -55,8 +55,6 @@ namespace Core
             var results = mysgp4.getResults();
             using (StreamWriter sr = new StreamWriter(outputFile))
             {
-                var stringBuilder = new System.Text.StringBuilder();
-
                 List<PositionData> dbItems = new List<PositionData>();
                 foreach (Sgp4Data temp in results)
                 {
