@@ -166,7 +166,7 @@ VACUUM;";
         /// </summary>
         public static bool isInteger(string val)
         {
-            return double.TryParse(val, NumberStyles.Integer, CultureInfo.CurrentCulture, out double lat);
+            return double.TryParse(val, NumberStyles.Integer, CultureInfo.CurrentCulture, out _);
         }
         /// <summary>
         /// Writes one edited grid cell to the table named in the grid's Tag, keyed by the row's ID
@@ -290,7 +290,7 @@ VACUUM;";
 
             string decimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
-            bool decimalSeparatorIsCommna = decimalSeparator == ",";
+            bool decimalSeparatorIsComma = decimalSeparator == ",";
             var items = new List<PositionData>();
             // The file name is taken relative to the startup path.
             var lines = File.ReadLines(Path.Combine(Application.StartupPath, sourceFileName));
@@ -302,9 +302,9 @@ VACUUM;";
                 lookAngles.Type = type;
                 lookAngles.Time = res[0];
 
-                string az = decimalSeparatorIsCommna ? res[1].Replace(".", ",") : res[1];
+                string az = decimalSeparatorIsComma ? res[1].Replace(".", ",") : res[1];
                 lookAngles.Az = Convert.ToDouble(az);
-                lookAngles.El = Convert.ToDouble(decimalSeparatorIsCommna ? res[2].Replace(".", ",") : res[2]);
+                lookAngles.El = Convert.ToDouble(decimalSeparatorIsComma ? res[2].Replace(".", ",") : res[2]);
                 items.Add(lookAngles);
 
             }

@@ -67,11 +67,11 @@ namespace Core
 
 
                     // Dashes are turned into spaces so DateTime.Parse can read the EpochTime text.
-                    var hour = DateTime.Parse(startTime.ToString().Replace("-", " "));
+                    var sampleTime = DateTime.Parse(startTime.ToString().Replace("-", " "));
 
                     string s = $"{dateAsString}\t{date_StartTime} \t {relativeECIposition.y:F3} \t {relativeECIposition.z:F3}";
                     sr.WriteLine(s);
-                    var item = new PositionData() { Type = "cs", Time = hour.ToString("yyyy-MM-dd HH:mm:ss"), Az = Math.Round(relativeECIposition.y, 3), El = Math.Round(relativeECIposition.z, 3) };
+                    var item = new PositionData() { Type = "cs", Time = sampleTime.ToString("yyyy-MM-dd HH:mm:ss"), Az = Math.Round(relativeECIposition.y, 3), El = Math.Round(relativeECIposition.z, 3) };
                     dbItems.Add(item);
                     // startTime and start move forward by 1/secondDivision seconds; at 2 that is 500 ms.
                     startTime.addTick(nextStepInSeconds);
@@ -98,18 +98,17 @@ namespace Core
             Satellite satellite = new Satellite(tle, (string)null);
             // The site altitude is fixed at 0.
             Site site = new Site(c.getLatitude(), c.getLongitude(), 0, "");
-            int second = 1000;
+            int endMinutes = 1000;
 
             List<PositionData> dbItems = new List<PositionData>();
-            for (double currentMinutes = 0; currentMinutes < second; currentMinutes+=0.016)
+            for (double currentMinutes = 0; currentMinutes < endMinutes; currentMinutes+=0.016)
             {
                 EciTime eciTime = satellite.PositionEci(currentMinutes);
 
-                Topo eciPos;
-                eciPos = site.GetLookAngle(eciTime);
+                Topo lookAngle = site.GetLookAngle(eciTime);
 
                 var dateAsString = String.Format("{0:yyyy-MM-dd HH:mm:ss.fffffff}", eciTime.Date.ToTime() );
-                var item = new PositionData() { Type = "cs2", Time = dateAsString, Az = Math.Round(eciPos.AzimuthDeg, 3), El = Math.Round(eciPos.ElevationDeg, 3) };
+                var item = new PositionData() { Type = "cs2", Time = dateAsString, Az = Math.Round(lookAngle.AzimuthDeg, 3), El = Math.Round(lookAngle.ElevationDeg, 3) };
                 dbItems.Add(item);
             }
             DBHelper.BulkInsertPositions(dbItems);
