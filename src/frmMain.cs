@@ -58,20 +58,20 @@ namespace SGP4Tester
         }
         private void LoadData(string sql)
         {
-            DataTable dt2 = DBHelper.GetTable(sql);
-            dgvLookAngles.DataSource = dt2;
+            DataTable dt = DBHelper.GetTable(sql);
+            dgvLookAngles.DataSource = dt;
             FormatLookAnglesGrid();//ayarlar
-            lblRowCount.Text = "Row Count:" + dt2.Rows.Count.ToString();
+            lblRowCount.Text = "Row Count:" + dt.Rows.Count.ToString();
         }
 
         private void LoadAllByType(string type)
         {
             //tüm verileri getir
             string sql = string.Format("SELECT * FROM LOOK_ANGLES WHERE Type='{0}'", type);
-            DataTable dt2 = DBHelper.GetTable(sql);
-            dgvLookAngles.DataSource = dt2;
+            DataTable dt = DBHelper.GetTable(sql);
+            dgvLookAngles.DataSource = dt;
             FormatLookAnglesGrid();//ayarlar
-            lblRowCount.Text = "Row Count:" + dt2.Rows.Count.ToString();
+            lblRowCount.Text = "Row Count:" + dt.Rows.Count.ToString();
 
         }
 
@@ -286,7 +286,7 @@ namespace SGP4Tester
         /// The new view is attached to targetPanel here, so callers clear the panel first and can
         /// ignore the return value.
         /// </summary>
-        private PlotView GetPlotView(string title, DataTable dt, DataTable dt2, DataTable dt3,DataTable dt4, DataTable dt5, Panel targetPanel)
+        private PlotView GetPlotView(string title, DataTable dt_Py, DataTable dt_Go, DataTable dt_Cs,DataTable dt_Cs2, DataTable dt_Cpp, Panel targetPanel)
         {
             PlotView view = new PlotView();
             view.Dock = DockStyle.Fill;
@@ -305,11 +305,11 @@ namespace SGP4Tester
           
             // The callers pass the tables in the order py, go, cs, cs2, c++. Their titles name the
             // colours, so this order and the colours must change together.
-            view.Model.Series.Add(GetFunctionSeries(dt,"red"));//write py on red
-            view.Model.Series.Add(GetFunctionSeries(dt2,"blue"));//write go on blue
-            view.Model.Series.Add(GetFunctionSeries(dt3,"green"));//write cs on green,
-            view.Model.Series.Add(GetFunctionSeries(dt4,"black"));//write cs2 on black,
-            view.Model.Series.Add(GetFunctionSeries(dt5,"cyan"));//write cpp on acik mavi,
+            view.Model.Series.Add(GetFunctionSeries(dt_Py,"red"));//write py on red
+            view.Model.Series.Add(GetFunctionSeries(dt_Go,"blue"));//write go on blue
+            view.Model.Series.Add(GetFunctionSeries(dt_Cs,"green"));//write cs on green,
+            view.Model.Series.Add(GetFunctionSeries(dt_Cs2,"black"));//write cs2 on black,
+            view.Model.Series.Add(GetFunctionSeries(dt_Cpp,"cyan"));//write cpp on acik mavi,
 
 
             // The checkbox is read only when a plot is built, so toggling it takes effect on the
@@ -347,11 +347,11 @@ namespace SGP4Tester
             return view;
         }
 
-        private DataTable GetTableByLng(string sql, string lng)
+        private DataTable GetTableByType(string sql, string type)
         {
             // This is plain text substitution, not a bound parameter. The template must therefore
             // wrap @type in its own quotes, as in Type='@type'.
-            return DBHelper.GetTable(sql.Replace("@type", lng));
+            return DBHelper.GetTable(sql.Replace("@type", type));
 
         }
 
@@ -367,12 +367,12 @@ namespace SGP4Tester
             sql = "SELECT Time, Azimuth FROM LOOK_ANGLES WHERE Type='@type'";
 
 
-            DataTable dt_Py = GetTableByLng(sql, "py");
-            DataTable dt_Go = GetTableByLng(sql, "go");
+            DataTable dt_Py = GetTableByType(sql, "py");
+            DataTable dt_Go = GetTableByType(sql, "go");
 
-            DataTable dt_Cs = GetTableByLng(sql, "cs");
-            DataTable dt_Cs2 = GetTableByLng(sql, "cs2");
-            DataTable dt_Cpp = GetTableByLng(sql, "c++");
+            DataTable dt_Cs = GetTableByType(sql, "cs");
+            DataTable dt_Cs2 = GetTableByType(sql, "cs2");
+            DataTable dt_Cpp = GetTableByType(sql, "c++");
 
             GetPlotView("Azimuth Py(red) Go(blue) Cs(green) Cs2(black) C++(cyan)", dt_Py,dt_Go,dt_Cs,dt_Cs2,dt_Cpp,pnlPlotView);
 
@@ -389,12 +389,12 @@ namespace SGP4Tester
             sql = "SELECT Time, Elevation FROM LOOK_ANGLES WHERE Type='@type'";
 
 
-            DataTable dt_Py = GetTableByLng(sql, "py");
-            DataTable dt_Go = GetTableByLng(sql, "go");
+            DataTable dt_Py = GetTableByType(sql, "py");
+            DataTable dt_Go = GetTableByType(sql, "go");
 
-            DataTable dt_Cs = GetTableByLng(sql, "cs");
-            DataTable dt_Cs2 = GetTableByLng(sql, "cs2");
-            DataTable dt_Cpp = GetTableByLng(sql, "c++");
+            DataTable dt_Cs = GetTableByType(sql, "cs");
+            DataTable dt_Cs2 = GetTableByType(sql, "cs2");
+            DataTable dt_Cpp = GetTableByType(sql, "c++");
 
             GetPlotView("Elevation Py(red) Go(blue) Cs(green) Cs2(black) C++(cyan)", dt_Py, dt_Go, dt_Cs,dt_Cs2, dt_Cpp, pnlPlotView);
 
@@ -415,12 +415,12 @@ namespace SGP4Tester
             // "10,5". The comparison is strict, so a filter of 10 excludes rows at exactly 10.
             sql = string.Format(CultureInfo.InvariantCulture, "SELECT Time, Elevation FROM LOOK_ANGLES WHERE Elevation >{0} AND Type='@type'", minElevation);
 
-            DataTable dt_Py = GetTableByLng(sql, "py");
-            DataTable dt_Go = GetTableByLng(sql, "go");
+            DataTable dt_Py = GetTableByType(sql, "py");
+            DataTable dt_Go = GetTableByType(sql, "go");
 
-            DataTable dt_Cs = GetTableByLng(sql, "cs");
-            DataTable dt_Cs2 = GetTableByLng(sql, "cs2");
-            DataTable dt_Cpp = GetTableByLng(sql, "c++");
+            DataTable dt_Cs = GetTableByType(sql, "cs");
+            DataTable dt_Cs2 = GetTableByType(sql, "cs2");
+            DataTable dt_Cpp = GetTableByType(sql, "c++");
 
 
             GetPlotView("Elevation Py(red) Go(blue) Cs(green) Cs2(black) C++(cyan)", dt_Py, dt_Go, dt_Cs,dt_Cs2,dt_Cpp, pnlPlotView);
@@ -456,7 +456,7 @@ namespace SGP4Tester
         /// <summary>
         /// The x value is the row index, not time, and only column 0 is read.
         /// </summary>
-        private void ShowPlotView(string title, ToolStripStatusLabel label, DataTable azimuthArray)
+        private void ShowPlotView(string title, ToolStripStatusLabel label, DataTable azimuthTable)
         {
             PlotView view = new PlotView();
             view.Dock = DockStyle.Fill;
@@ -474,7 +474,7 @@ namespace SGP4Tester
             view2.Model = new PlotModel { Title = "Elevation " + title };
 
             //INFO  verileri göstermek icin stauts labeli kullan
-            label.Text = azimuthArray.Rows.Count.ToString();
+            label.Text = azimuthTable.Rows.Count.ToString();
 
             FunctionSeries fncAzimuth = new FunctionSeries();
             fncAzimuth.Color = GetLineColor("az");
@@ -484,7 +484,7 @@ namespace SGP4Tester
 
 
             int k = 0;
-            foreach (DataRow row in azimuthArray.Rows)
+            foreach (DataRow row in azimuthTable.Rows)
             {
                 double azimuth = Convert.ToDouble(row[0]);
                 fncAzimuth.Points.Add(new DataPoint(k++, azimuth));
@@ -536,7 +536,7 @@ namespace SGP4Tester
         }
         #endregion
 
-        private async void GetN2Y0Data(string noradid)
+        private async void GetN2YoData(string noradid)
         {
             string lat = "41.0212";
             string lng = "39.57146";
@@ -558,7 +558,7 @@ namespace SGP4Tester
         }
         private void btnGetN2YoData_Click(object sender, EventArgs e)
         {
-            GetN2Y0Data(txtNoradID.Text);
+            GetN2YoData(txtNoradID.Text);
         }
 
         private void ParseJSON(string json)
