@@ -49,8 +49,8 @@ namespace Core
             Sgp4 mysgp4 = new Sgp4(tle, Sgp4.wgsConstant.WGS_84);
 
             var divisionperBaseTime = 60 * secondDivision;
-            var nextStepInSeconds = (double)1 / secondDivision;
-            mysgp4.runSgp4Cal(startTime, endTime, (double)1 / divisionperBaseTime);
+            var nextStepInSeconds = 1.0 / secondDivision;
+            mysgp4.runSgp4Cal(startTime, endTime, 1.0 / divisionperBaseTime);
 
             var results = mysgp4.getResults();
             using (StreamWriter sr = new StreamWriter(outputFile))
